@@ -1,0 +1,9 @@
+using System.Windows;
+using XmlViewer.ViewModels;
+
+namespace XmlViewer
+{
+    public partial class App
+    {
+    }
+}
