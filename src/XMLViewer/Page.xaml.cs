@@ -1,3 +1,4 @@
+using Microsoft.Win32;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
@@ -31,7 +32,7 @@ namespace XMLViewer
             //  after a file is selected, load it and display the data
             if (dialog.ShowDialog() == true)
             {
-                Stream stream = dialog.File.OpenRead();
+                Stream stream = dialog.OpenFile();
                 // The previous tree is cleared before the width is set, so the old content is gone
                 // even if the new file fails to parse.
                 RootNode.Reset();
