@@ -1,7 +1,7 @@
 namespace XmlViewer.ViewModels
 {
     /// <summary>
-    /// No view binds to this yet.
+    /// DataContext of the About page.
     /// </summary>
     public class AboutViewModel
     {

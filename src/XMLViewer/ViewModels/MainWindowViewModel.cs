@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 using XmlViewer.BusinessLogic;
+using XmlViewer.Views;
 
 namespace XmlViewer.ViewModels
 {
@@ -73,7 +74,6 @@ namespace XmlViewer.ViewModels
             // Each Open replaces the shown text; a cancelled dialog or unreadable file sets it to
             // null, clearing the previous document.
             this.displayOpenDialog = new ActionCommand(x => XmlContents = this.DisplayOpenPrompt());
-            // About and Exit run empty methods, so these menu entries currently have no effect.
             this.displayAboutPage = new ActionCommand(x => this.DisplayAboutPrompt());
             this.closeApplication = new ActionCommand(x => this.CloseApp());
         }
@@ -99,11 +99,20 @@ namespace XmlViewer.ViewModels
 
         private void DisplayAboutPrompt()
         {
-            
+            Window aboutWindow = new Window();
+            aboutWindow.Title = "About";
+            aboutWindow.Width = 300;
+            aboutWindow.Height = 160;
+            aboutWindow.Owner = Application.Current.MainWindow;
+            aboutWindow.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+            aboutWindow.Content = new About();
+            // The About page's OK button is a cancel button, so it closes this dialog.
+            aboutWindow.ShowDialog();
         }
 
         private void CloseApp()
         {
+            Application.Current.Shutdown();
         }
 
         /// <summary>
