@@ -19,8 +19,6 @@ namespace XMLViewer
         {
             //  create dialog and apply a filter of xml files and display the dialog
             OpenFileDialog dialog = new OpenFileDialog();
-            // Replaced by the parsed document; the fallback path assigns a placeholder instead.
-            XDocument node = new XDocument();
 
             dialog.Filter = "XML Files (.xml)|*.xml";
             // The two filters make two selectable entries; FilterIndex 1 picks the first, XML
@@ -44,8 +42,7 @@ namespace XMLViewer
                 //  a bad xml format to keep the display clean
                 try
                 {
-                    node = XDocument.Parse(new StreamReader(stream).ReadToEnd());
-                    RootNode.Node = node;
+                    RootNode.Node = XDocument.Parse(new StreamReader(stream).ReadToEnd());
                 }
                 catch  //  exception occurs when the user selects not a xml file
                 {
