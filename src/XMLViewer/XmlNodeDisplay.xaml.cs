@@ -55,7 +55,7 @@ namespace XMLViewer
             ToggleVisibility(NodeAttributes);
         }
 
-        private void ShowNodeChildren_MouseLeftButtonUp(object Sender, MouseButtonEventArgs e)
+        private void ShowNodeChildren_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             // Children are built lazily on the first expand only; the count check keeps later
             // clicks from adding duplicates.
@@ -74,7 +74,7 @@ namespace XMLViewer
             NodeName.Text = node.Root.Name.ToString();
 
             //  load value if it says  <xml> value </xml>
-            if (this._node.Document.Root.Descendants().Count() == 0 && node.Root.Value != String.Empty)
+            if (node.Root.Descendants().Count() == 0 && node.Root.Value != String.Empty)
             {
                 // Shown only for leaf elements with non-empty text, so mixed or nested content
                 // never appears as one flattened value.
@@ -83,13 +83,12 @@ namespace XMLViewer
             }
 
             //  load attributes if any exist
-            var attributes = node.Document.Root.Attributes();
+            var attributes = node.Root.Attributes();
             if (attributes.Count() > 0)
             {
                 // Sorted by name string, so "b" follows "a" and "B" ordering follows string
                 // comparison; each attribute becomes a Key/Value pair for the grid.
-                var myAttributes = attributes.OrderBy(a => a.Name.ToString()).Select(a => new XmlAttribute(a.Name.ToString(), a.Value.ToString()));
-                NodeAttributes.ItemsSource = myAttributes;
+                NodeAttributes.ItemsSource = attributes.OrderBy(a => a.Name.ToString()).Select(a => new XmlAttribute(a.Name.ToString(), a.Value));
                 SetElementVisibility(this.Attributes, Visibility.Visible);
             }
 
@@ -123,13 +122,9 @@ namespace XMLViewer
 
         private void SetElementVisibility(FrameworkElement element, Visibility value)
         {
-            // When the parent is not a Border only the element itself changes visibility.
-            Border border = new Border();
-
             //  if the element's parent is a border, update the border visibility to match the element
-            if (element.Parent is Border)
+            if (element.Parent is Border border)
             {
-                border = (Border)element.Parent;
                 border.Visibility = value;
             }
 
